@@ -54,6 +54,10 @@ namespace BZB_Launcher.Tests {
       t.Start();
     }
 
+    static void SendKey(Form p, Keys key) {
+      typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p, new object[] { new KeyEventArgs(key) });
+    }
+
     [Fact]
     public void StartShowsLayoutAndPressedButtons() {
       frmMain f = new frmMain(NewDir());
@@ -97,7 +101,7 @@ namespace BZB_Launcher.Tests {
     [Fact]
     public void OptionsReadsConfigAndRebindsThroughPressKey() {
       string dir = NewDir();
-      File.WriteAllLines(Path.Combine(dir, "controls.cfg"), new[] { "Fire=A", "Jump=B", "Left=Nothing" });
+      File.WriteAllLines(Path.Combine(dir, "controls.cfg"), new[] { "Fire=A", "Jump=B", "Left=Nothing", "Down" });
       frmOptions f = new frmOptions(dir);
       f.Show();
       ListView lv = (ListView)Get(f, "lvControls");
@@ -105,13 +109,31 @@ namespace BZB_Launcher.Tests {
       string asked = null;
       OnceModal(p => {
         asked = ((PressKey)p).lblPressKeyLabel.Text;
-        typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p, new object[] { new KeyEventArgs(Keys.W) });
+        SendKey(p, Keys.W);
       });
       Call(f, "lvControls_ItemActivate", lv, EventArgs.Empty);
       Assert.Equal("Press a key for Up...", asked);
       string[] rows = { "Up=W", "Down=Down", "Left=Left", "Right=Right", "Fire=A" };
       Assert.Equal(rows, lv.Items.Cast<ListViewItem>().Select(i => i.Text + "=" + i.SubItems[1].Text));
       Assert.Equal(rows, File.ReadAllLines(Path.Combine(dir, "controls.cfg")));
+      f.Close();
+    }
+
+    [Fact]
+    public void OptionsShowsWhyTheConfigCannotBeWritten() {
+      frmOptions f = new frmOptions(Path.Combine(NewDir(), "missing"));
+      f.Show();
+      ListView lv = (ListView)Get(f, "lvControls");
+      lv.Items[4].Selected = true;
+      Form shown = null;
+      OnceModal(p => {
+        SendKey(p, Keys.X);
+        OnceModal(box => { shown = box; box.Close(); });
+      });
+      Call(f, "lvControls_ItemActivate", lv, EventArgs.Empty);
+      Assert.NotNull(shown);
+      Assert.IsNotType<PressKey>(shown);
+      Assert.Equal("X", lv.Items[4].SubItems[1].Text);
       f.Close();
     }
 

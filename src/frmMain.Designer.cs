@@ -25,8 +25,8 @@ namespace BZB_Launcher {
 
         private void pbutPlay_Click(object sender, System.EventArgs e) {
             mSound.PlaySync();
-            System.IO.Directory.SetCurrentDirectory(mBZBDir);
             try {
+                System.IO.Directory.SetCurrentDirectory(mBZBDir);
                 System.Diagnostics.Process.Start(mBZBDir+"\\BZB.exe");
             }
             catch (Exception ex) {

@@ -73,11 +73,8 @@ namespace BZB_Launcher {
 
       // The label auto-sizes to its text, so the form is fitted around it: an 84 by 13 label gives
       // 104 by 63.
-      int MyWidth = 10 + this.lblPressKeyLabel.Size.Width + 10;
-      int MyHeight = 25 + this.lblPressKeyLabel.Size.Height + 25;
-
       // Size includes the border and caption, unlike ClientSize.
-      this.Size = new Size(MyWidth, MyHeight);
+      this.Size = new Size(10 + this.lblPressKeyLabel.Size.Width + 10, 25 + this.lblPressKeyLabel.Size.Height + 25);
     }
   }
 }
